@@ -1,0 +1,14 @@
+using WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
+using System.Windows.Controls;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureDetailsSectionView
+    {
+        public MeasureDetailsSectionView()
+        {
+            // The DataContext is inherited from the parent view and is not set here.
+            InitializeComponent();
+        }
+    }
+}

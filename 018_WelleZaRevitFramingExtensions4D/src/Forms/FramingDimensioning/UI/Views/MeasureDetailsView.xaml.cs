@@ -1,0 +1,15 @@
+using WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class MeasureDetailsView
+    {
+        public MeasureDetailsView()
+        {
+            // The DataContext is inherited from the parent view and is not set here.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using WelleZa.CommonControls.UI.TreeConfiguration.Classes;
+using WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using Ac.Mui;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L inner-corner, inner-sheathing tab. Its previews are taken from the L
+    /// Inner-Corner-Inner-Sheating folder.
+    /// </summary>
+    public class LInnerCornerInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public LInnerCornerInnerTabProvider()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionInnerInnerSheating");
+
+            BaseImagePath = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\L\Inner-Corner-Inner-Sheating\";
+            BaseImageName = @"LConnectionTree_Tab2";
+
+            // Must run after the base path and name are assigned, because the default preview
+            // paths depend on both.
+            SetDefaultImages();
+        }
+
+        public bool IsModification
+        {
+            get;
+            set;
+        }
+
+        
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using WelleZa.CommonControls.UI.TreeConfiguration.Classes;
+using WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using Ac.Mui;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L outer-corner, outer-sheathing tab. Its previews are taken from the L
+    /// Outer-Corner-Outer-Sheating folder.
+    /// </summary>
+    public class LOuterCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public LOuterCornerOuterTabProvider()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionOuterOutterSheating");
+
+            BaseImagePath = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\L\Outer-Corner-Outer-Sheating\";
+            BaseImageName = @"LConnectionTree_Tab3";
+
+            // Must run after the base path and name are assigned, because the default preview
+            // paths depend on both.
+            SetDefaultImages();
+        }
+
+        public bool IsModification
+        {
+            get;
+            set;
+        }
+
+        
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Ac.Mui;
+using WelleZa.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Inner sheathing tab for the division profile. It shares the layout Tab1 images.
+    /// </summary>
+    public class DivisionProfileInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public DivisionProfileInnerTabProvider()
+        {
+            TAG = "DivisionProfileTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating");
+
+            BaseImagePath = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+            BaseImageName = @"Sheathing_LayoutTree_Tab1";
+
+            // Must run after the base path and name are assigned.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

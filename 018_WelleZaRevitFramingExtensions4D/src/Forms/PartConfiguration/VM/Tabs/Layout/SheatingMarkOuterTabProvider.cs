@@ -1,0 +1,27 @@
+using Ac.Mui;
+using WelleZa.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer sheathing marking tab. It shares the layout Tab2 images.
+    /// </summary>
+    public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingMarkOuterTabProvider()
+        {
+            TAG = "SheatingMarkTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating");
+
+            BaseImagePath = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+            BaseImageName = @"Sheathing_LayoutTree_Tab2";
+
+            // Must run after the base path and name are assigned.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}
