@@ -40,3 +40,19 @@ namespace Ac.Mui
         }
     }
 }
+
+namespace Ac.Mui.Utils
+{
+    public static class Culture
+    {
+        static readonly CultureInfo _culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        static readonly CultureInfo _uiCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+
+        /// <summary>Puts back the cultures the thread had when the host started.</summary>
+        public static void ResetCurrentCultureToOriginal()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = _culture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = _uiCulture;
+        }
+    }
+}

@@ -14,7 +14,10 @@ namespace WelleZa.StandIns
         /// the settings callback runs, then one transaction named after the tool is committed on the active document.
         /// </summary>
         public static Result Run<TTool>(UIApplication uiApp, Action settings, bool checkForLicence, Action licenceCheck) =>
-            Run(uiApp, typeof(TTool).FullName.Replace("WelleZa.Revit.", ""), settings, checkForLicence, licenceCheck);
+            Run(uiApp, NameOf(typeof(TTool)), settings, checkForLicence, licenceCheck);
+
+        /// <summary>The tool's name: its product and class, as "RoofPlus.Commands.cFrameWallEnds".</summary>
+        public static string NameOf(Type tool) => tool.FullName.Replace("WelleZa.Revit.", "");
 
         public static Result Run(UIApplication uiApp, string name, Action settings, bool checkForLicence, Action licenceCheck)
         {
@@ -35,5 +38,31 @@ namespace WelleZa.StandIns
                 run();
             return result;
         }
+    }
+}
+
+namespace WelleZa.StandIns
+{
+    /// <summary>A product's licence check.</summary>
+    public interface ILicensedProduct
+    {
+        void CheckLicence();
+    }
+
+    /// <summary>A tool started through static members.</summary>
+    public abstract class StaticTool<TTool, TProduct> where TProduct : ILicensedProduct, new()
+    {
+        public static Result Start(UIApplication uiApp, Action calledFromCLT = null, bool checkForLicence = true) =>
+            Tool.Run<TTool>(uiApp, calledFromCLT, checkForLicence, new TProduct().CheckLicence);
+
+        public static Result Execute(UIApplication uiApp, Action calledFromCLT, bool checkForLicence = true) =>
+            Start(uiApp, calledFromCLT, checkForLicence);
+    }
+
+    /// <summary>A tool started through an instance.</summary>
+    public abstract class InstanceTool<TProduct> where TProduct : ILicensedProduct, new()
+    {
+        public Result Start(UIApplication uiApp, Action calledFromCLT = null, bool checkForLicence = true) =>
+            Tool.Run(uiApp, Tool.NameOf(GetType()), calledFromCLT, checkForLicence, new TProduct().CheckLicence);
     }
 }

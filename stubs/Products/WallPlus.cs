@@ -19,4 +19,60 @@ namespace WelleZa.Revit.WallPlus
 
         public void StartProtected() => Result = Tool.Run(UiApp, TransactionName, CalledFromCLT, false, null);
     }
+
+    public class WallPlusLicence : ILicensedProduct
+    {
+        public void CheckLicence() => Licenses.CheckForWallLicense();
+    }
+}
+
+namespace WelleZa.Revit.WallPlus.Commands
+{
+    public class cFrameWallEnds : StaticTool<cFrameWallEnds, WallPlusLicence> { }
+    public class cAddSecondaryFrame : StaticTool<cAddSecondaryFrame, WallPlusLicence> { }
+    public class cFrameNailerLayers : StaticTool<cFrameNailerLayers, WallPlusLicence> { }
+    public class cFrameSidingLayers : StaticTool<cFrameSidingLayers, WallPlusLicence> { }
+    public class cUpdateFrame : StaticTool<cUpdateFrame, WallPlusLicence> { }
+    public class cChangeToDefaultWallFraming : StaticTool<cChangeToDefaultWallFraming, WallPlusLicence> { }
+    public class cSplitParts : StaticTool<cSplitParts, WallPlusLicence> { }
+    public class cUpdatePartsParameters : StaticTool<cUpdatePartsParameters, WallPlusLicence> { }
+    public class cResetParts : StaticTool<cResetParts, WallPlusLicence> { }
+    public class cDeleteFrame : StaticTool<cDeleteFrame, WallPlusLicence> { }
+    public class cChageOpeningParametersDEBUG : StaticTool<cChageOpeningParametersDEBUG, WallPlusLicence> { }
+    public class cFrameByLines : StaticTool<cFrameByLines, WallPlusLicence> { }
+}
+
+namespace WelleZa.Revit.WallPlus.Commands.AddAdditional
+{
+    public class cAddVerAditionalElement : StaticTool<cAddVerAditionalElement, WallPlusLicence> { }
+    public class cAddAditionalElement : StaticTool<cAddAditionalElement, WallPlusLicence> { }
+    public class cAutoAddFrameSupport : StaticTool<cAutoAddFrameSupport, WallPlusLicence> { }
+    public class cAddFrameSupport : StaticTool<cAddFrameSupport, WallPlusLicence> { }
+    public class cAddCopiedElementToFrame : StaticTool<cAddCopiedElementToFrame, WallPlusLicence> { }
+    public class cCutBeams : StaticTool<cCutBeams, WallPlusLicence> { }
+}
+
+namespace WelleZa.Revit.WallPlus.Commands.Modify
+{
+    public class cModifyBraceOrAdditionalMember : StaticTool<cModifyBraceOrAdditionalMember, WallPlusLicence> { }
+}
+
+namespace WelleZa.Revit.WallPlus.Commands.Sheathing
+{
+    public class cModifyPartSplit : StaticTool<cModifyPartSplit, WallPlusLicence> { }
+}
+
+namespace WelleZa.Revit.WallPlus.Commands.Studs
+{
+    public class cDeleteElements : StaticTool<cDeleteElements, WallPlusLicence> { }
+    public class cRestoreDeletedElements : StaticTool<cRestoreDeletedElements, WallPlusLicence> { }
+}
+
+namespace WelleZa.Revit.WallPlus.Menu
+{
+    public static class CreateMenu
+    {
+        /// <summary>Wall+'s own text for the key, from the shared string table.</summary>
+        public static string GetLocalizedString(string key) => Ac.Mui.Localization.GetString(key);
+    }
 }

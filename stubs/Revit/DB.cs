@@ -65,6 +65,11 @@ namespace Autodesk.Revit.DB
         public Element Host { get; set; }
     }
 
+    public class Wall : Element
+    {
+        public Wall(Document document, ElementId id) : base(document, id) { }
+    }
+
     public class FamilySymbol : Element
     {
         public FamilySymbol(Document document, ElementId id) : base(document, id) { }

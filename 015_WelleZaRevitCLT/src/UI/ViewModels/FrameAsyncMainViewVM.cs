@@ -1,21 +1,18 @@
 using Ac.Mui;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using WelleZa.Common.Constants;
 using WelleZa.Revit.CLT.BL;
 using WelleZa.Revit.CLT.Commands.AddModifyElements;
 using WelleZa.Revit.CLT.Core;
 using WelleZa.Revit.CLT.Menu;
 using WelleZa.Revit.CLT.UI.ViewModelsOAK;
 using WelleZa.Revit.FramingDimensioning.Common.Executors;
-using WelleZa.Revit.FramingDimensioning.Common.Forms;
 using WelleZa.Revit.FramingDimensioning.Plugin.Providers;
 using WelleZa.Revit.FramingDimensioning.Plugin.Starts;
 using WelleZa.Revit.FramingExtensions4D;
 using WelleZa.Revit.FramingExtensions4D.Classes.DataClasses;
 using WelleZa.Revit.FramingExtensions4D.Classes.Selection;
 using WelleZa.Revit.FramingExtensions4D.Utility;
-using WelleZa.Revit.MenuBuilder.Common;
 using WelleZa.Revit.SortMark.Commands;
 using WelleZa.Revit.WallPlus.Commands;
 using WelleZa.Revit.WallPlus.Commands.AddAdditional;
@@ -25,7 +22,6 @@ using WelleZa.Wpf.Controls.CustomControls.ToolTips;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WelleZa.Utilities.Extensions;
 
 namespace WelleZa.Revit.CLT.UI.ViewModels
 {

@@ -1,0 +1,7 @@
+namespace WelleZa.Revit.FramingExtensions4D.Classes.WorkShop
+{
+    public static class UniqueComparer
+    {
+        public static bool IsFramingTool = true;
+    }
+}
