@@ -134,7 +134,8 @@ namespace WelleZa.Tests
         {
             var app = new UIControlledApplication();
             Assert.Equal(Result.Succeeded, new CreateMenu().OnStartup(app));
-            Assert.Equal(new[] { "cCreateFrameMainView", "cCreateFrame", "cDocument" }, app.Panels.Single().Items.Select(b => b.Name));
+            Assert.Equal(new[] { "cCreateFrameMainView", "cCreateFrame", "cDocument", "cElementsMainView", "cDocumentMainView", "cFinishingMainView", "cTrussMainView" },
+                app.Panels.Single().Items.Select(b => b.Name));
             Assert.Equal("WelleZa.Revit.CLT.Commands.cCreateFrame", app.Panels.Single().Items[1].ClassName);
             var library = Path.Combine(Path.GetDirectoryName(typeof(CreateMenu).Assembly.Location), "Library");
             Assert.Equal(library, app.ControlledApplication.GetLibraryPaths()["T4B CLT"]);

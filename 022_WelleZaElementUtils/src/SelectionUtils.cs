@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
 
 namespace WelleZa.ElementUtils
 {
@@ -12,6 +13,13 @@ namespace WelleZa.ElementUtils
             uiDoc.Selection.GetElementIds()
                 .Select(uiDoc.Document.GetElement)
                 .Where(e => e?.Category != null && builtInCategories.Contains(e.Category.Id.IntegerValue))
+                .ToList();
+
+        /// <summary>The selected elements that the filter accepts.</summary>
+        public static List<Element> GetElementsFromSelection(this UIDocument uiDoc, ISelectionFilter filter) =>
+            uiDoc.Selection.GetElementIds()
+                .Select(uiDoc.Document.GetElement)
+                .Where(e => e != null && filter.AllowElement(e))
                 .ToList();
     }
 }

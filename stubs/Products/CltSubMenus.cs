@@ -1,4 +1,4 @@
-// Stand-ins for the sub-menus that the CLT Frame menu opens (members, elements): screens of other products' engines
+// Stand-ins for the sub-menus that the CLT menus open (members, elements, selection): screens of other products' engines
 // that are not rebuilt here. Each is a menu with its title and no entries; Edit Elements' two tools are in the shared
 // shape of WelleZa.StandIns.Tool.
 using System;
@@ -21,7 +21,7 @@ namespace WelleZa.StandIns
         }
 
         public static bool Disposed { get; private set; } = true;
-        public string Title { get; }
+        public string Title { get; set; }
         public IEnumerable<TaskAction> CreateTaskActions() { yield break; }
         public void Dispose() => Disposed = true;
     }
@@ -56,5 +56,10 @@ namespace WelleZa.Revit.CLT.Commands.AddModifyElements
     public class AddModifyElementsVM : SubMenu<AddModifyElementsVM>
     {
         public AddModifyElementsVM(FramingSettingsPathsInjector injector) : base("AddModifyElements") { }
+    }
+
+    public class SelectElementsVM : SubMenu<SelectElementsVM>
+    {
+        public SelectElementsVM(FramingSettingsPathsInjector injector) : base("SelectElements") { }
     }
 }

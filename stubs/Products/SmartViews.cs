@@ -1,6 +1,10 @@
 // Stand-in for the SmartViews engine, another product that is not rebuilt here, in the shared shape of
-// WelleZa.StandIns.Tool; it also says where the Smart Dimensions settings are kept.
+// WelleZa.StandIns.Tool; it also says where the Smart Dimensions settings are kept. The view tools are started after the
+// CLT menu has set their settings, with no licence check of their own; the Smart Dimensions sub-menu has a title and
+// no entries.
+using System;
 using System.IO;
+using Autodesk.Revit.UI;
 using WelleZa.Licensing;
 using WelleZa.Revit.FramingExtensions4D;
 using WelleZa.StandIns;
@@ -13,8 +17,12 @@ namespace WelleZa.Revit.SmartViews.Starts
         public void CheckLicence() => Licenses.CheckForSmartViewsLicense();
     }
 
-    public class SmartViewsGenerate
+    public class SmartViewsGenerate : ViewTool
     {
+        public SmartViewsGenerate(bool multipleElements) { }
+
+        public static string GetSmartDimensionsAppSettingsPathNoUnits() => GetSmartDimensionsAppSettingsPath(false);
+
         /// <summary>The Smart Dimensions folder of the configurations root.</summary>
         public static string GetSmartDimensionsAppSettingsPath(bool createIfNotExist)
         {
@@ -23,5 +31,37 @@ namespace WelleZa.Revit.SmartViews.Starts
                 Directory.CreateDirectory(path);
             return path;
         }
+    }
+}
+
+namespace WelleZa.Revit.SmartViews.Starts
+{
+    public abstract class ViewTool
+    {
+        public Result Start(UIApplication uiApp) => Tool.Run(uiApp, Tool.NameOf(GetType()), null, false, null);
+    }
+
+    public class SmartViewsUpdate : ViewTool
+    {
+        public SmartViewsUpdate(bool multipleElements) { }
+    }
+}
+
+namespace WelleZa.Revit.SmartViews.Commands
+{
+    public class cDeleteViews : Starts.ViewTool { }
+    public class cPlaceSheet : Starts.ViewTool { }
+
+    public static class SmartDimensionsCompositeRoot
+    {
+        /// <summary>The folder Smart Dimensions reads its earlier settings from.</summary>
+        public static string PastFolder { get; private set; }
+
+        public static void InitSmartDimensions(UIApplication uiApp, string pastFolder) => PastFolder = pastFolder;
+    }
+
+    public class SmartDimensionsAsyncMainViewVM : SubMenu<SmartDimensionsAsyncMainViewVM>
+    {
+        public SmartDimensionsAsyncMainViewVM(Func<string> settingsPath) : base("SmartDimensions") { }
     }
 }

@@ -128,6 +128,12 @@ namespace Autodesk.Revit.DB
         public void Dispose() { if (_status == TransactionStatus.Started) RollBack(); }
     }
 
+    public class Reference
+    {
+        public Reference(Element element) { ElementId = element.Id; }
+        public ElementId ElementId { get; }
+    }
+
     public class ElementSet : List<Element> { }
 
     public enum FailureProcessingResult { Continue, ProceedWithCommit, ProceedWithRollBack, WaitForUserInput }

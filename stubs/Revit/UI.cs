@@ -122,6 +122,12 @@ namespace Autodesk.Revit.UI
 
 namespace Autodesk.Revit.UI.Selection
 {
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element element);
+        bool AllowReference(Reference reference, XYZ position);
+    }
+
     public class Selection
     {
         ICollection<ElementId> _ids = new List<ElementId>();

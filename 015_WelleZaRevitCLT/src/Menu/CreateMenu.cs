@@ -22,7 +22,11 @@ namespace WelleZa.Revit.CLT.Menu
             string tab = GetToolName();
             application.CreateRibbonTab(tab);
             RibbonPanel panel = application.CreateRibbonPanel(tab, tab);
-            string[] commands = { IsOAK() ? "cCreateFrameOAKMainView" : "cCreateFrameMainView", "cCreateFrame", "cDocument" };
+            string[] commands =
+            {
+                IsOAK() ? "cCreateFrameOAKMainView" : "cCreateFrameMainView", "cCreateFrame", "cDocument",
+                "cElementsMainView", "cDocumentMainView", "cFinishingMainView", "cTrussMainView"
+            };
             foreach (string command in commands)
                 panel.AddItem(new PushButtonData(command, Localization.GetString(command), assemblyPath, "WelleZa.Revit.CLT.Commands." + command));
             return Result.Succeeded;

@@ -9,6 +9,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Classes.DataClasses
         WallPlus,
         RoofPlus,
         FloorPlus,
-        SortMark
+        SortMark,
+        Basic
     }
 }
