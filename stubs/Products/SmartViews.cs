@@ -7,8 +7,8 @@ using System.IO;
 using Autodesk.Revit.UI;
 using WelleZa.Licensing;
 using WelleZa.Revit.FramingExtensions4D;
+using WelleZa.Revit.FramingExtensions4D.Classes.Utils;
 using WelleZa.StandIns;
-using WelleZa.Utilities.AppDomainUtils;
 
 namespace WelleZa.Revit.SmartViews.Starts
 {
@@ -26,7 +26,7 @@ namespace WelleZa.Revit.SmartViews.Starts
         /// <summary>The Smart Dimensions folder of the configurations root.</summary>
         public static string GetSmartDimensionsAppSettingsPath(bool createIfNotExist)
         {
-            var path = Path.Combine(ConfigAppDomain.GetValue("ApplicationData_ConfigsRootPath", ApplicationData.GetApplicationDataAndToolFolder()), GLOBAL_PARAMETERS.SDIM_CONFS_FOLDER_NAME);
+            var path = Path.Combine(ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder(), GLOBAL_PARAMETERS.SDIM_CONFS_FOLDER_NAME);
             if (createIfNotExist)
                 Directory.CreateDirectory(path);
             return path;

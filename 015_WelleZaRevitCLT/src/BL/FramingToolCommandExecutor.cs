@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using WelleZa.ElementUtils;
 using WelleZa.Revit.CLT.Core;
 
 namespace WelleZa.Revit.CLT.BL
@@ -43,7 +44,7 @@ namespace WelleZa.Revit.CLT.BL
         void SetElements(bool withFrames)
         {
             _elements.Clear();
-            foreach (var element in _uiDoc.Selection.GetElementIds().Select(_uiDoc.Document.GetElement).Where(e => e?.Category != null))
+            foreach (var element in _uiDoc.GetSelectedElements().Where(e => e.Category != null))
             {
                 var host = withFrames && element is FamilyInstance instance && instance.Host?.Category != null ? instance.Host : element;
                 long category = host.Category.Id.Value;

@@ -1,6 +1,7 @@
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using WelleZa.ElementUtils;
 
 namespace WelleZa.Revit.FramingExtensions4D.Classes.Selection
 {
@@ -10,10 +11,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Classes.Selection
         /// <summary>The first selected framing member's frame and its host; null when no framing member is selected.</summary>
         public static StudFrame GetSingleFrameFromStud(UIDocument uiDoc)
         {
-            var stud = uiDoc.Selection.GetElementIds()
-                .Select(uiDoc.Document.GetElement)
-                .OfType<FamilyInstance>()
-                .FirstOrDefault(e => e.Host != null);
+            var stud = uiDoc.GetSelectedElements().OfType<FamilyInstance>().FirstOrDefault(e => e.Host != null);
             return stud == null ? null : new StudFrame(stud, new FrameHost(stud.Host));
         }
     }
