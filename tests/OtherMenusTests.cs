@@ -18,18 +18,21 @@ namespace WelleZa.Tests
         }
 
         [Fact]
-        public void Elements_EachEntryStartsItsToolWithItsSettings()
+        public void Elements_InsertsNeedTheLicence_OtherEntriesStartTheirToolsWithTheirSettings()
         {
             Menus.AsOak(() =>
             {
                 var uiApp = Open("1 StructuralFraming *");
                 var menu = new ElementsAsyncMainViewVM(uiApp, new RecordingInjector(uiApp));
-                foreach (var entry in new[] { "PostBeam", "AnyElement", "SelectWebsAndChords", "NumberMembers", "ModifyElements" })
+                Assert.Equal(new[] { "tools4revit", "tools4revit" }, Dialogs.Run(() =>
+                {
+                    Menus.Click(menu, uiApp, "PostBeam");
+                    Menus.Click(menu, uiApp, "AnyElement");
+                }));
+                foreach (var entry in new[] { "SelectWebsAndChords", "NumberMembers", "ModifyElements" })
                     Menus.Click(menu, uiApp, entry);
                 Assert.Equal(new[]
                 {
-                    "SmartConnections settings (UNDEFINED: 1)", "SmartDetails.Commands.cInsertSpecificDetails Post - Beam",
-                    "SmartConnections settings (UNDEFINED: 1)", "SmartDetails.Commands.cInsertDetails",
                     "Truss settings (UNDEFINED: 1)", "SmartDetails.Commands.cSelectChords",
                     "SortMark settings (UNDEFINED: 1)", "cElementsBatchNumberingExecCltMembers",
                     "SmartConnections settings (UNDEFINED: 1)", "SmartDetails.Commands.cModifyUpdate"
@@ -54,12 +57,13 @@ namespace WelleZa.Tests
         {
             var uiApp = Open("1 Walls *", "2 StructuralFraming 1 *", "3 StructuralColumns *", "4 StructuralFraming 1");
             var menu = new DocumentAsyncMainViewVM(uiApp, new RecordingInjector(uiApp));
-            foreach (var entry in new[] { "InsertTags", "CreateViews", "NumberingRules" })
+            foreach (var entry in new[] { "InsertTags", "CreateViews", "CreateViewsForMultipleElements", "NumberingRules" })
                 Menus.Click(menu, uiApp, entry);
             Assert.Equal(new[]
             {
                 "SmartConnections settings (Basic: 2,3)", "SmartDetails.Commands.cInsertSpecificDetails CLT Tags",
                 "SmartViews settings (Basic: 2,3)", "SmartViews.Starts.SmartViewsGenerate",
+                "SmartViews settings (Basic: 2,3)", "SmartViews.Starts.SmartViewsGenerate multiple elements",
                 "SortMark settings (Basic: 2,3)", "cElementsBatchNumberingSetupClt"
             }, uiApp.Transactions());
         }
@@ -82,10 +86,12 @@ namespace WelleZa.Tests
         }
 
         [Fact]
-        public void Finishing_RunsTheFrameMenusEntryOfTheSameName()
+        public void Finishing_RunsTheFrameMenusEntryOfTheSameName_WithoutOpeningTheFrameMenu()
         {
             var uiApp = Open("1 Walls *", "2 Roofs *");
+            new FrameAsyncMainViewVM(uiApp, new RecordingInjector(uiApp)).Dispose();
             Menus.Click(new FinishingViewModel(new RecordingInjector(uiApp)), uiApp, "AddNailers");
+            Assert.True(FrameAsyncMainViewVM.Disposed);
             Assert.Equal(new[]
             {
                 "Wall settings (UNDEFINED: 1)", "WallPlus.Commands.cFrameNailerLayers",

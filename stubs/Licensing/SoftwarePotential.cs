@@ -16,10 +16,7 @@ namespace Slps.Engine.Execution.Internal
 
 namespace Sp.Agent.Execution
 {
-    public class NotLicensedException : Exception
-    {
-        public NotLicensedException() : base("Not licensed.") { }
-    }
+    public class NotLicensedException : Exception { }
 }
 
 namespace Sp.Agent

@@ -1,6 +1,5 @@
 // Stand-in for the SmartDetails engine, another product that is not rebuilt here: the connection tools the CLT menus
-// start, in the shared shape of WelleZa.StandIns.Tool. The insert tools commit under their configuration's name; their
-// last flag is not a licence flag.
+// start, in the shared shape of WelleZa.StandIns.Tool. The insert tools commit under their configuration's name.
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
@@ -18,14 +17,14 @@ namespace WelleZa.Revit.SmartDetails.Commands
 
     public static class cInsertSpecificDetails
     {
-        public static Result Start(UIApplication uiApp, Action calledFromCLT, string configurationName, bool unused) =>
-            Tool.Run(uiApp, $"{Tool.NameOf(typeof(cInsertSpecificDetails))} {configurationName}", calledFromCLT, false, null);
+        public static Result Start(UIApplication uiApp, Action calledFromCLT, string configurationName, bool checkForLicence) =>
+            Tool.Run(uiApp, $"{Tool.NameOf(typeof(cInsertSpecificDetails))} {configurationName}", calledFromCLT, checkForLicence, new SmartConnectionsLicence().CheckLicence);
     }
 
     public static class cInsertDetails
     {
-        public static Result Start(UIApplication uiApp, ref string insertionConfiguration, ICollection<ElementId> elementIds, Action calledFromCLT, bool unused) =>
-            Tool.Run(uiApp, $"{Tool.NameOf(typeof(cInsertDetails))} {insertionConfiguration}".Trim(), calledFromCLT, false, null);
+        public static Result Start(UIApplication uiApp, ref string insertionConfiguration, ICollection<ElementId> elementIds, Action calledFromCLT, bool checkForLicence) =>
+            Tool.Run(uiApp, $"{Tool.NameOf(typeof(cInsertDetails))} {insertionConfiguration}".Trim(), calledFromCLT, checkForLicence, new SmartConnectionsLicence().CheckLicence);
     }
 
     public class cModifyUpdate : InstanceTool<SmartConnectionsLicence>

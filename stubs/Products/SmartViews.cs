@@ -5,21 +5,15 @@
 using System;
 using System.IO;
 using Autodesk.Revit.UI;
-using WelleZa.Licensing;
 using WelleZa.Revit.FramingExtensions4D;
 using WelleZa.Revit.FramingExtensions4D.Classes.Utils;
 using WelleZa.StandIns;
 
 namespace WelleZa.Revit.SmartViews.Starts
 {
-    public class SmartViewsLicence : ILicensedProduct
-    {
-        public void CheckLicence() => Licenses.CheckForSmartViewsLicense();
-    }
-
     public class SmartViewsGenerate : ViewTool
     {
-        public SmartViewsGenerate(bool multipleElements) { }
+        public SmartViewsGenerate(bool multipleElements) : base(multipleElements) { }
 
         public static string GetSmartDimensionsAppSettingsPathNoUnits() => GetSmartDimensionsAppSettingsPath(false);
 
@@ -38,12 +32,18 @@ namespace WelleZa.Revit.SmartViews.Starts
 {
     public abstract class ViewTool
     {
-        public Result Start(UIApplication uiApp) => Tool.Run(uiApp, Tool.NameOf(GetType()), null, false, null);
+        readonly bool _multipleElements;
+
+        protected ViewTool(bool multipleElements = false) { _multipleElements = multipleElements; }
+
+        /// <summary>Commits under the tool's name, followed by "multiple elements" when it was made for them.</summary>
+        public Result Start(UIApplication uiApp) =>
+            Tool.Run(uiApp, Tool.NameOf(GetType()) + (_multipleElements ? " multiple elements" : ""), null, false, null);
     }
 
     public class SmartViewsUpdate : ViewTool
     {
-        public SmartViewsUpdate(bool multipleElements) { }
+        public SmartViewsUpdate(bool multipleElements) : base(multipleElements) { }
     }
 }
 
@@ -54,10 +54,7 @@ namespace WelleZa.Revit.SmartViews.Commands
 
     public static class SmartDimensionsCompositeRoot
     {
-        /// <summary>The folder Smart Dimensions reads its earlier settings from.</summary>
-        public static string PastFolder { get; private set; }
-
-        public static void InitSmartDimensions(UIApplication uiApp, string pastFolder) => PastFolder = pastFolder;
+        public static void InitSmartDimensions(UIApplication uiApp, string pastFolder) { }
     }
 
     public class SmartDimensionsAsyncMainViewVM : SubMenu<SmartDimensionsAsyncMainViewVM>

@@ -8,29 +8,20 @@ namespace Autodesk.Revit.DB
 {
     public enum BuiltInCategory
     {
-        INVALID = -1,
         OST_Walls = -2000011,
         OST_Floors = -2000032,
         OST_Roofs = -2000035,
         OST_Ceilings = -2000038,
         OST_StructuralFraming = -2001320,
-        OST_StructuralColumns = -2001330,
-        OST_GenericModel = -2000151
+        OST_StructuralColumns = -2001330
     }
 
     public enum DisplayUnit { METRIC, IMPERIAL }
 
-    public class XYZ
-    {
-        public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
-        public double X { get; }
-        public double Y { get; }
-        public double Z { get; }
-    }
+    public class XYZ { }
 
     public class ElementId : IEquatable<ElementId>
     {
-        public static readonly ElementId InvalidElementId = new ElementId(-1L);
         public ElementId(long id) { Value = id; }
         public ElementId(BuiltInCategory category) : this((long)category) { }
         public long Value { get; }
@@ -43,9 +34,8 @@ namespace Autodesk.Revit.DB
 
     public class Category
     {
-        public Category(BuiltInCategory category) { Id = new ElementId(category); BuiltInCategory = category; Name = category.ToString().Replace("OST_", ""); }
+        public Category(BuiltInCategory category) { Id = new ElementId(category); Name = category.ToString().Replace("OST_", ""); }
         public ElementId Id { get; }
-        public BuiltInCategory BuiltInCategory { get; }
         public string Name { get; }
     }
 
@@ -75,11 +65,6 @@ namespace Autodesk.Revit.DB
         public FamilySymbol(Document document, ElementId id) : base(document, id) { }
     }
 
-    public class View : Element
-    {
-        public View(Document document, ElementId id) : base(document, id) { }
-    }
-
     public class Dimension : Element
     {
         public Dimension(Document document, ElementId id) : base(document, id) { }
@@ -102,7 +87,6 @@ namespace Autodesk.Revit.DB
         public string Title { get; set; } = "Model";
         public DisplayUnit DisplayUnitSystem { get; set; } = DisplayUnit.METRIC;
         public List<string> CommittedTransactions { get; } = new List<string>();
-        public IEnumerable<Element> Elements => _elements.Values;
         public void Add(Element element) => _elements[element.Id] = element;
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
     }
@@ -115,7 +99,6 @@ namespace Autodesk.Revit.DB
         readonly string _name;
         TransactionStatus _status = TransactionStatus.Uninitialized;
         public Transaction(Document document, string name) { _document = document; _name = name; }
-        public string GetName() => _name;
         public TransactionStatus Start() => _status = TransactionStatus.Started;
         public TransactionStatus Commit()
         {
@@ -128,17 +111,11 @@ namespace Autodesk.Revit.DB
         public void Dispose() { if (_status == TransactionStatus.Started) RollBack(); }
     }
 
-    public class Reference
-    {
-        public Reference(Element element) { ElementId = element.Id; }
-        public ElementId ElementId { get; }
-    }
-
     public class ElementSet : List<Element> { }
 
-    public enum FailureProcessingResult { Continue, ProceedWithCommit, ProceedWithRollBack, WaitForUserInput }
+    public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureResolutionType { Invalid, Default, CreateElements, DeleteElements, SkipElements, MoveElements, FixElements, DetachElements, QuitEditMode, UnlockConstraints, SetValue, SaveDocument, ShowElements, Others }
+    public enum FailureResolutionType { Default }
 
     public class FailureDefinitionId
     {
@@ -182,21 +159,19 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Manual, ReadOnly }
+    public enum TransactionMode { Manual }
     public enum RegenerationOption { Manual }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class TransactionAttribute : Attribute
     {
-        public TransactionAttribute(TransactionMode mode) { Mode = mode; }
-        public TransactionMode Mode { get; }
+        public TransactionAttribute(TransactionMode mode) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class RegenerationAttribute : Attribute
     {
-        public RegenerationAttribute(RegenerationOption option) { Option = option; }
-        public RegenerationOption Option { get; }
+        public RegenerationAttribute(RegenerationOption option) { }
     }
 }
 

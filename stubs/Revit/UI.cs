@@ -80,7 +80,6 @@ namespace Autodesk.Revit.UI
             Panels.Add(panel);
             return panel;
         }
-        public List<RibbonPanel> GetRibbonPanels(string tabName) => Panels.ToList();
     }
 
     public class RibbonPanel
@@ -106,17 +105,15 @@ namespace Autodesk.Revit.UI
         public string Text { get; }
         public string AssemblyName { get; }
         public string ClassName { get; }
-        public string ToolTip { get; set; }
     }
 
     public class PushButton
     {
-        public PushButton(PushButtonData data) { Name = data.Name; ItemText = data.Text; AssemblyName = data.AssemblyName; ClassName = data.ClassName; ToolTip = data.ToolTip; }
+        public PushButton(PushButtonData data) { Name = data.Name; ItemText = data.Text; AssemblyName = data.AssemblyName; ClassName = data.ClassName; }
         public string Name { get; }
         public string ItemText { get; }
         public string AssemblyName { get; }
         public string ClassName { get; }
-        public string ToolTip { get; set; }
     }
 }
 
@@ -125,7 +122,6 @@ namespace Autodesk.Revit.UI.Selection
     public interface ISelectionFilter
     {
         bool AllowElement(Element element);
-        bool AllowReference(Reference reference, XYZ position);
     }
 
     public class Selection

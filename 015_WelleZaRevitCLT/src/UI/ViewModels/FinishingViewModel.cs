@@ -91,8 +91,9 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
         }
         private void AddsecondaryFrame(UIApplication uiApp)
         {
-            // The last argument is false here and in every handler below. Because a new view model
-            // is created per click, no state carries over between tool runs.
+            // The last argument is false here and in every handler below: the view model only runs
+            // one tool, opens no window and does not mark the Frame menu as open. Because a new view
+            // model is created per click, no state carries over between tool runs.
             var framingVM = new FrameAsyncMainViewVM(uiApp, _framingSettingsPathsInjectorCLT, false);
             framingVM.AddSecondaryFrame(uiApp);
         }

@@ -71,15 +71,15 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             _framingSettingsPathsInjectorCLT = framingSettingsPathsIncestorCLT;
             Title = Localization.GetString("CreateFrameMainView");
 
-            // Clearing the shared flag here marks a panel as open, so a check on Disposed made
-            // after construction blocks a second panel until Dispose runs.
-            _disposed = false;
-
             // When this is false, _myOpenAsyncView stays null. AddModifyMembers, EditMembers,
             // AddModifyElements and EditElements all call Start on it, so those entries then fail
             // with a null reference once their Disposed check passes.
             if (createInsideNewCollapsableView)
             {
+                // Clearing the shared flag here marks a panel as open, so a check on Disposed made
+                // after construction blocks a second panel until Dispose runs. A view model built
+                // only to run one tool (false) has no window and leaves the flag as it is.
+                _disposed = false;
                 _myOpenAsyncView = new OpenAsyncCollapsableSubView(uiApp);
             }
 

@@ -20,7 +20,5 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.SmartDetails.SelectionFilters
             return _configurationType == SmartDetailsConfigurationType.FB
                 && (category == BuiltInCategory.OST_StructuralFraming || category == BuiltInCategory.OST_StructuralColumns);
         }
-
-        public bool AllowReference(Reference reference, XYZ position) => false;
     }
 }
