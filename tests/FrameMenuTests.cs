@@ -1,5 +1,7 @@
 using Autodesk.Revit.DB;
+using WelleZa.Revit.CLT.Commands.AddModifyElements;
 using WelleZa.Revit.CLT.UI.ViewModels;
+using WelleZa.Revit.CLT.UI.ViewModelsOAK;
 using WelleZa.Revit.FramingDimensioning.Plugin.Providers;
 using Xunit;
 
@@ -58,6 +60,41 @@ namespace WelleZa.Tests
                 "AddBracesToAdjacentFrame", "AddCopiedMemeber", "CutMembersWithSolid", "MovePost", "cFrameByLines", "ModifyAdditionalMember",
                 "DeleteSelected", "RestoreMovedPosts", "RestoreDeletedMembers", "AddModifyMembers", "EditMembers", "ModifyFrame", "UpdateFrame",
                 "UpdateByLink", "DeleteFrame", "SplitUpdateRoof" }, Menus.Texts(Menu(uiApp))));
+        }
+    
+        [Fact]
+        public void SubMenus_ListTheFrameMenusEntries_AndStartTheirTools()
+        {
+            var uiApp = Model.Open(DisplayUnit.METRIC, "1 Walls *");
+            var injector = new RecordingInjector(uiApp);
+            var addModify = new[] { "AddAdditionalPost", "AddAdditionalBeam", "AddTopCornerBraces", "AddBracesToAdjacentFrame",
+                "AddCopiedMemeber", "CutMembersWithSolid", "cFrameByLines", "ModifyAdditionalMember" };
+            var edit = new[] { "MovePost", "DeleteSelected", "RestoreMovedPosts", "RestoreDeletedMembers" };
+            Assert.Equal(addModify, Menus.Texts(new AddModifyElementsVM(injector)));
+            Assert.Equal(addModify, Menus.Texts(new AddModifyMembersViewModel(injector)));
+            Assert.Equal(edit, Menus.Texts(new EditElementsVM(injector)));
+            Assert.Equal(edit, Menus.Texts(new EditMembersViewModel(injector)));
+
+            Menus.Click(new AddModifyElementsVM(injector), uiApp, "AddAdditionalPost");
+            Menus.Click(new AddModifyMembersViewModel(injector), uiApp, "CutMembersWithSolid");
+            Menus.Click(new EditMembersViewModel(injector), uiApp, "RestoreMovedPosts");
+            Menus.Click(new SelectElementsVM(injector), uiApp, "SelectWebsAndChords");
+            new EditElementsVM(injector).Dispose();
+            Menus.Click(new EditElementsVM(injector), uiApp, "MovePost");
+            Assert.False(EditElementsVM.Disposed);
+            Assert.Equal(new[]
+            {
+                "Wall settings (UNDEFINED: 1)", "WallPlus.Commands.AddAdditional.cAddVerAditionalElement",
+                "Wall settings (UNDEFINED: 1)", "WallPlus.Commands.AddAdditional.cCutBeams",
+                "Wall settings (UNDEFINED: 1)", "WallPlus.Commands.Studs.cRestoreMovedStuds",
+                "Truss settings (UNDEFINED: 1)", "SmartDetails.Commands.cSelectChords",
+                "Wall settings (UNDEFINED: 1)", "WallPlus.Commands.Studs.cMoveStuds"
+            }, uiApp.Transactions());
+
+            // Built only to run its stud tool, an Edit Elements view model leaves the sub-menu closed.
+            new EditElementsVM(injector).Dispose();
+            new EditElementsVM(injector).cMoveStuds(uiApp);
+            Assert.True(EditElementsVM.Disposed);
         }
     }
 }

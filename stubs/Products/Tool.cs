@@ -1,9 +1,13 @@
 // Shared shape of the stand-ins for other products' tools (Wall+, Roof+, Floor+, TrussRT, SortMark, SmartDetails,
-// SmartAssemblies, SmartViews, SmartTags): whole engines that are not rebuilt here.
+// SmartAssemblies, SmartViews, SmartTags): whole engines that are not rebuilt here. Their sub-menus are menus with a
+// title and no entries.
 using System;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using WelleZa.Licensing;
+using WelleZa.Revit.FramingDimensioning.Common.Executors;
+using WelleZa.Revit.FramingDimensioning.Plugin.Providers;
 
 namespace WelleZa.StandIns
 {
@@ -64,5 +68,20 @@ namespace WelleZa.StandIns
     {
         public Result Start(UIApplication uiApp, Action calledFromCLT = null, bool checkForLicence = true) =>
             Tool.Run(uiApp, Tool.NameOf(GetType()), calledFromCLT, checkForLicence, new TProduct().CheckLicence);
+    }
+
+    /// <summary>A sub-menu with its title and no entries; one may be open at a time.</summary>
+    public abstract class SubMenu<TMenu> : IMovableMenuViewMainVM, IDisposable
+    {
+        protected SubMenu(string title)
+        {
+            Title = Ac.Mui.Localization.GetString(title);
+            Disposed = false;
+        }
+
+        public static bool Disposed { get; private set; } = true;
+        public string Title { get; set; }
+        public IEnumerable<TaskAction> CreateTaskActions() { yield break; }
+        public void Dispose() => Disposed = true;
     }
 }

@@ -66,6 +66,8 @@ namespace WelleZa.Revit.WallPlus.Commands.Studs
 {
     public class cDeleteElements : StaticTool<cDeleteElements, WallPlusLicence> { }
     public class cRestoreDeletedElements : StaticTool<cRestoreDeletedElements, WallPlusLicence> { }
+    public class cMoveStuds : StaticTool<cMoveStuds, WallPlusLicence> { }
+    public class cRestoreMovedStuds : StaticTool<cRestoreMovedStuds, WallPlusLicence> { }
 }
 
 namespace WelleZa.Revit.WallPlus.Menu

@@ -836,7 +836,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
         /// UpdateFrame, UpdateByLink, DeleteFrame and SplitUpdateRoof with the CLT menu, but puts
         /// them in different groups.
         /// </summary>
-        IEnumerable<TaskAction> CreateTaskActionsOAK()
+        internal IEnumerable<TaskAction> CreateTaskActionsOAK()
         {
             // Because this is an iterator, this reset runs when enumeration begins, which may be
             // later than the reset in CreateTaskActions.
