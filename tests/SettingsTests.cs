@@ -4,6 +4,9 @@ using System.Linq;
 using Ac.Products;
 using Autodesk.Revit.UI;
 using WelleZa.Licensing;
+using WelleZa.Revit.FramingDimensioning.BusinessLogic.Model;
+using WelleZa.Revit.FramingDimensioning.BusinessLogic.Repositories;
+using WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using WelleZa.Utilities.AppDomainUtils;
 using Xunit;
 using static WelleZa.Utilities.AppDomainUtils.ApplicationData;
@@ -100,6 +103,27 @@ namespace WelleZa.Tests
             SetLibraryPaths(app, "CLT", "/lib");
             var paths = app.ControlledApplication.GetLibraryPaths();
             Assert.Equal(new[] { "Other=o", "T4B CLT=/lib" }, paths.Select(p => p.Key + "=" + p.Value).OrderBy(p => p));
+        }
+    
+        [Fact]
+        public void DimensionConfigurationEditor_LoadsTheSavedConfigurations_AndClosesWithTheResult()
+        {
+            var folder = Path.Combine(TestEnvironment.NewAppData(), "Configurations");
+            var repository = new MeasureConfigRepository(folder);
+            var viewModel = new DimensionConfigurationMainViewModel(repository);
+            viewModel.Load();
+            Assert.Empty(viewModel.Configurations);
+
+            repository.Save(new MeasureConfiguration { Name = "B" });
+            repository.Save(new MeasureConfiguration { Name = "A" });
+            File.WriteAllText(Path.Combine(folder, "other.xml"), "<x/>");
+            viewModel.Load();
+            Assert.Equal(new[] { "A", "B" }, viewModel.Configurations.Select(c => c.Name));
+
+            bool? closed = null;
+            viewModel.Close += result => closed = result;
+            viewModel.CloseView(true);
+            Assert.True(closed);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using WelleZa.Revit.FramingDimensioning.BusinessLogic.Model;
 using WelleZa.Utilities.SerializationUtils;
 
@@ -16,5 +18,13 @@ namespace WelleZa.Revit.FramingDimensioning.BusinessLogic.Repositories
             Directory.CreateDirectory(_folder);
             Serializer.SerializeXml(configuration, Path.Combine(_folder, configuration.Name + ".xml"));
         }
+
+        /// <summary>The saved configurations, by file name; files that hold none are passed over.</summary>
+        public IEnumerable<MeasureConfiguration> GetAll() =>
+            (Directory.Exists(_folder) ? Directory.GetFiles(_folder, "*.xml") : new string[0])
+                .OrderBy(file => file)
+                .Select(file => (MeasureConfiguration)Serializer.DeserializeXml(typeof(MeasureConfiguration), file, false, true))
+                .Where(configuration => configuration != null)
+                .ToList();
     }
 }

@@ -1,4 +1,3 @@
-using WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.RuleDetails;
 using GongSolutions.Wpf.DragDrop;
 using System.Windows.Controls;
 
