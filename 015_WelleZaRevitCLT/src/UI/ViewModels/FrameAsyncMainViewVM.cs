@@ -38,7 +38,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
         public string Title { get; set; }
         /// <summary>
         /// The flag is static and shared by every instance, starting true so that no panel counts
-        /// as open until a constructor runs. Callers test Disposed to decide whether a new panel
+        /// as open until a constructor that builds its own window runs. Callers test Disposed to decide whether a new panel
         /// may be created, the same way this class tests AddModifyMembersViewModel.Disposed and the
         /// others before opening them.
         /// </summary>
