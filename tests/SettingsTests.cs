@@ -54,6 +54,10 @@ namespace WelleZa.Tests
             Assert.Equal(Path.Combine(folder, "a2.xml"), TestEnvironment.Normal(GetFileName("a.xml", FileExistsAction.AddIndex)));
             GetFileName("a.xml", FileExistsAction.Delete);
             Assert.False(File.Exists(path));
+
+            var inNewFolder = GetFileNameInFolder("b.xml", Path.Combine(appData, "New"), FileExistsAction.None);
+            Assert.Equal(Path.Combine(appData, "New", "b.xml"), TestEnvironment.Normal(inNewFolder));
+            File.WriteAllText(inNewFolder, "x");
         }
 
         [Fact]
@@ -83,6 +87,8 @@ namespace WelleZa.Tests
 
             RenameFile("c.xml", "d.xml");
             Assert.False(File.Exists(GetFilePath("c.xml")));
+            Assert.NotNull(DeserializeXml(typeof(DistributorConfiguration), "d.xml"));
+            Assert.False(RenameFile("c.xml", "d.xml"));
             Assert.NotNull(DeserializeXml(typeof(DistributorConfiguration), "d.xml"));
 
             var source = Path.Combine(appData, "source.txt");

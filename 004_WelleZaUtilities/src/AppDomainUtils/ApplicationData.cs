@@ -218,11 +218,12 @@ namespace WelleZa.Utilities.AppDomainUtils
             string outDirectoryPath = Folder;
             if (!Directory.Exists(outDirectoryPath))
             {
-                // Subfolders are built from the segments of FileName, not of Folder, beneath
-                // Folder.
+                // Folder is created, then the subfolders that FileName names before its last
+                // segment, the file itself, beneath it.
                 string[] subdirectories = FileName.Split(new char[] { '\\' });
                 string directory = Folder;
-                for (int i = 0; i <= subdirectories.Length - 1; i++)
+                Directory.CreateDirectory(directory);
+                for (int i = 0; i < subdirectories.Length - 1; i++)
                 {
                     directory = directory + @"\" + subdirectories[i];
                     if (!System.IO.Directory.Exists(directory))
@@ -578,20 +579,22 @@ namespace WelleZa.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// The new name is deleted first, then the old file is copied and deleted. Any failure is
-        /// swallowed, which can leave the new file deleted while the old one remains.
+        /// The old file is copied over the new name, then deleted. Returns false when a step
+        /// fails; the new name is only replaced once the copy succeeds.
         /// </summary>
-        public static void RenameFile(string pathOld, string pathNew)
+        public static bool RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string pathOldAp = GetFileName(pathOld, false);
-                string pathNewAp = GetFileName(pathNew, true);
-                File.Copy(pathOldAp, pathNewAp);
+                string pathNewAp = GetFileName(pathNew, false);
+                File.Copy(pathOldAp, pathNewAp, true);
                 File.Delete(pathOldAp);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 

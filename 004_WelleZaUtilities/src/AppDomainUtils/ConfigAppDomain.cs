@@ -215,9 +215,8 @@ namespace WelleZa.Utilities.AppDomainUtils
             try
             {
                 var helpAdress = ConfigAppDomain.GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, not null, so this check passes when no
-                // URL is set and an empty link is opened.
-                if (helpAdress != null)
+                // GetHelpUrl defaults to an empty string when no URL is set: nothing is opened.
+                if (!string.IsNullOrEmpty(helpAdress))
                 {
                     HttpLinkLauncher.OpenLink(helpAdress);
                 }
