@@ -89,6 +89,7 @@ namespace WelleZa.Tests
 
         [Theory]
         [InlineData(3, 7, "00")]
+        [InlineData(5, 7, "0000")]
         [InlineData(2, 7, "0")]
         [InlineData(1, 12, "")]
         public void StringEndNumber_PadsByOriginalLength(int originalLength, int number, string pad)

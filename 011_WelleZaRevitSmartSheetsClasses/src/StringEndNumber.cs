@@ -21,9 +21,8 @@ namespace WelleZa.Revit.SmartSheets.Classes
             }
             else if ((OriginalNumberLength - s.Length) > 1)
             {
-                // Any gap above one gets exactly two zeros, so with an original length of 5 and
-                // number 7 this returns "00", not four zeros.
-                return "00";
+                // One zero for each missing digit: an original length of 5 and number 7 give "0000".
+                return new string('0', OriginalNumberLength - s.Length);
             }
             else
             {
