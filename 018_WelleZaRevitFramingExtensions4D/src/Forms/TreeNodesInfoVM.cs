@@ -61,14 +61,14 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         public TreeNodeInfoVM WallFraming { get => _wallFraming; set => _wallFraming = value; }
 
         /// <summary>
-        /// The fourth argument here is a full pack URI, not a bare key like the other nodes use.
-        /// The Floor and Roof factories prefix it, and every other factory overwrites it.
+        /// Previews as an opening frame, as the Log trees' window node does. The Floor and Roof
+        /// factories prefix it, and every other factory overwrites it.
         /// </summary>
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(
                                                 FramingLocalizationUtils.GetString("globalCaptionWindowFraming", "")
                                                 , "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png"
                                                 , "WindowFraming"
-                                                , "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png"
+                                                , "OpeningFrame"
                                                 );
         public TreeNodeInfoVM WindowFraming { get => _windowFraming; set => _windowFraming = value; }
 

@@ -53,9 +53,8 @@ namespace WelleZa.Revit.FramingExtensions4D.Classes.WorkShop
                         var viewName = name;
                         var viewNameInitial = viewName;
                         // Strips trailing digits so 'abc 1' becomes 'abc '. A name made only of
-                        // digits empties the string, and the next index read throws into the outer
-                        // catch, which makes the method return true.
-                        while (char.IsDigit(viewNameInitial[viewNameInitial.Length - 1]))
+                        // digits leaves an empty string.
+                        while (viewNameInitial.Length > 0 && char.IsDigit(viewNameInitial[viewNameInitial.Length - 1]))
                             viewNameInitial = viewNameInitial.Substring(0, viewNameInitial.Length - 1);
 
                         // At most 50 tries are made. Afterwards the view keeps whatever name the
@@ -104,10 +103,15 @@ namespace WelleZa.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
-            // Reached when the view is null, when prefix plus name is blank, when the requested
-            // name was set, or when any exception escaped the checks above, since the outer catch
-            // swallows it.
+            catch
+            {
+                // The view could not be named or read back: logged as a failed set.
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(Log.ReportItemType.ViewSchedule, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                return false;
+            }
+            // Reached when the view is null, when prefix plus name is blank, or when the requested
+            // name was set.
             return true;
         }
 

@@ -21,7 +21,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         private string _title = string.Empty;
 
         /// <summary>
-        /// A null title is stored as is, so expanding the window back gives it a null Title.
+        /// Without a title the window keeps its own, which collapsing saves for expanding back.
         /// </summary>
         public CollapsableAsyncMainView(AsyncMainViewModel viewModel, string title = null)
         {
@@ -77,9 +77,9 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             var newHeight = e.NewSize.Width;
             var oldHeight = e.PreviousSize.Width;
 
-            // This runs only once, on the first resize that has a nonzero previous width, which
-            // records the laid-out width as the expanded width.
-            if (_widthOnStart == 0 && oldHeight != 0)
+            // This runs only once, on the first resize to a nonzero width, which records the
+            // laid-out width as the expanded width.
+            if (_widthOnStart == 0 && newHeight != 0)
             {
                 _widthOnStart = newHeight;
                 // From then on only the height follows the content, so that later width changes
@@ -152,6 +152,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
                 (((Button)sender).Content as Wpf.Styles.Controls.XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
                 // The title is cleared while collapsed because the narrow window has no room for
                 // it.
+                _title = _title ?? this.Title;
                 this.Title = "";
             }
         }
