@@ -65,10 +65,10 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
 
         public FrameAsyncMainViewVM(
             UIApplication uiApp, 
-            FramingSettingsPathsInjector framingSettingsPathsIncestorCLT,
+            FramingSettingsPathsInjector framingSettingsPathsInjectorCLT,
             bool createInsideNewCollapsableView = true)
         {
-            _framingSettingsPathsInjectorCLT = framingSettingsPathsIncestorCLT;
+            _framingSettingsPathsInjectorCLT = framingSettingsPathsInjectorCLT;
             Title = Localization.GetString("CreateFrameMainView");
 
             // When this is false, _myOpenAsyncView stays null. AddModifyMembers, EditMembers,
@@ -121,7 +121,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             cAddFrameSupport.Execute(uiApp, _framingSettingsPathsInjectorCLT.SetWallToolSettingsPath, false);
         }
 
-        private void AddCopiedMemeber(UIApplication uiApp)
+        private void AddCopiedMember(UIApplication uiApp)
         {
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.UNDEFINED;
 
@@ -924,7 +924,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
                 );
 
             yield return new TaskAction(
-                    AddCopiedMemeber,
+                    AddCopiedMember,
                     Localization.GetString("AddCopiedMemeber"),
                     "2",
                     new CustomTooltip(

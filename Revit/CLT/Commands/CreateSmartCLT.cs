@@ -13,11 +13,11 @@ namespace WelleZa.Revit.CLT.Commands
     {
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            CLTDocument createFrame = new CLTDocument();
-            Core.Core core = new Core.Core(commandData.Application, createFrame);
+            CLTDocument document = new CLTDocument();
+            Core.Core core = new Core.Core(commandData.Application, document);
 
             // The assemblies tool gets the assemblies settings setter as its callback.
-            createFrame.CalledFromCLT = core.SetSmartAssembliesToolSettingsPath;
+            document.CalledFromCLT = core.SetSmartAssembliesToolSettingsPath;
             core.Start();
             return core.Result;
         }
@@ -27,13 +27,10 @@ namespace WelleZa.Revit.CLT.Commands
     {
         public Action CalledFromCLT;
         /// <summary>
-        /// Starts the assembly creation tool with the callback; app and doc are read before that
-        /// but not passed on.
+        /// Starts the assembly creation tool with the callback.
         /// </summary>
         public Result Start(UIApplication uiApp)
         {
-           var app = uiApp.Application;
-            var doc = uiApp.ActiveUIDocument.Document;
             return new WelleZa.Revit.SmartAssemblies.Commands.cCreateAssembly().Start(uiApp, CalledFromCLT, false);
         }
     }

@@ -62,7 +62,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
 
         public override IEnumerable<TaskAction> CreateTaskActions() => FrameMenuEntries(
             "AddAdditionalPost", "AddAdditionalBeam", "AddTopCornerBraces", "AddBracesToAdjacentFrame",
-            "AddCopiedMemeber", "CutMembersWithSolid", "FrameByLines", "ModifyAdditionalMember");
+            "AddCopiedMember", "CutMembersWithSolid", "FrameByLines", "ModifyAdditionalMember");
     }
 
     /// <summary>The entries that move, delete and restore members: Edit Elements (CLT) and Edit Members (OAK).</summary>

@@ -60,9 +60,9 @@ namespace WelleZa.Revit.CLT.Core
             // FRAME_HOST_TYPE must be set before GetFramingToolsMainToolFolder is called, since
             // the folder it returns is read after the host type changes.
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.RoofPlus;
-            var starter1 = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            var mainToolFolder = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
 
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", starter1);
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", mainToolFolder);
             var installedLibraryLocation = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent.LibraryLocation);
             // Library path is install location + "Roof+" + the library name picked from the
             // document's display unit system.
@@ -80,8 +80,8 @@ namespace WelleZa.Revit.CLT.Core
             GLOBAL_PARAMETERS.IsWallPlus = false;
             WelleZa.Truss.AssemblyTT.GLOBAL_SETTINGS.IS_METAL = false;
             // The sub-folder key holds a nested relative path rather than a single folder name.
-            const string roof = @"Truss\Assemblies";
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", roof);
+            const string truss = @"Truss\Assemblies";
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", truss);
         }
 
         public void SetFloorToolSettingsPath()
@@ -92,22 +92,22 @@ namespace WelleZa.Revit.CLT.Core
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3", CreateMenu.GetStringFromResource("ApplicationData_SubProductCLT3"));
 
 
-            const string roof = "Floor";
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", roof);
+            const string floor = "Floor";
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", floor);
             // Floor is the only setter that also overrides the component display name, here with
             // "Floor+".
-            ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsCLT3.ComponentDisplayName", $"{roof}+");
+            ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsCLT3.ComponentDisplayName", $"{floor}+");
             var installedLibraryLocation = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent.LibraryLocation);
-            installedLibraryLocation = Path.Combine(installedLibraryLocation, $"{roof}+");
+            installedLibraryLocation = Path.Combine(installedLibraryLocation, $"{floor}+");
             var libraryName = LibraryUtilities.GetLibraryName(UIApp.ActiveUIDocument.Document.DisplayUnitSystem);
             installedLibraryLocation = Path.Combine(installedLibraryLocation, libraryName);
             ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsCLT3.LibraryPathFull", installedLibraryLocation);
 
 
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.FloorPlus;
-            var starter1 = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            var mainToolFolder = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
 
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", starter1);
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", mainToolFolder);
         }
 
         public void SetWallToolSettingsPath()
@@ -120,9 +120,9 @@ namespace WelleZa.Revit.CLT.Core
 
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", wall);
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.WallPlus;
-            var starter1 = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            var mainToolFolder = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
 
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", starter1);
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", mainToolFolder);
             var installedLibraryLocation = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent.LibraryLocation);
             var installedLibraryLocationFull = Path.Combine(installedLibraryLocation, $"{wall}+");
             var libraryName= LibraryUtilities.GetLibraryName(UIApp.ActiveUIDocument.Document.DisplayUnitSystem);
@@ -138,8 +138,8 @@ namespace WelleZa.Revit.CLT.Core
             ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsCLT3.SpecialFolderForUserSpecificFiles", _cltSettingsPath);
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3", CreateMenu.GetStringFromResource("ApplicationData_SubProductCLT3"));
 
-            const string valueApplicationDataSubProductClt3Clt = "Numbering";
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", valueApplicationDataSubProductClt3Clt);
+            const string numbering = "Numbering";
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", numbering);
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.SortMark;
 
             // Called only for its side effects; the returned folder is not used, and the _HACK key
@@ -177,12 +177,12 @@ namespace WelleZa.Revit.CLT.Core
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3", CreateMenu.GetStringFromResource("ApplicationData_SubProductCLT3"));
             ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsCLT3.SpecialFolderForUserSpecificFiles", _cltSettingsPath);
 
-            var starter1 = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
-            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", starter1);
+            var mainToolFolder = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK", mainToolFolder);
 
 
             // The same main tool folder also becomes the configs root for this tool.
-            ConfigAppDomain.SetValue("ApplicationData_ConfigsRootPath", starter1);
+            ConfigAppDomain.SetValue("ApplicationData_ConfigsRootPath", mainToolFolder);
         }
 
         public void SetSmartAssembliesToolSettingsPath()
@@ -224,10 +224,10 @@ namespace WelleZa.Revit.CLT.Core
             // "Dimensions".
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3CLT", GLOBAL_PARAMETERS.SDIM_CONFS_FOLDER_NAME);
 
-            var starter1 = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            var mainToolFolder = WelleZa.Revit.FramingExtensions4D.Classes.Utils.ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
 
             ConfigAppDomain.SetValue("ApplicationData_SubProductCLT3_HACK",
-                starter1);
+                mainToolFolder);
 
             // Dimensioning rules are read from the common tool folder, not from the tool-specific
             // one.
@@ -314,7 +314,7 @@ namespace WelleZa.Revit.CLT.Core
 
 
                 //Copy old settings only for case when Dimensions folder does not exists
-                string path = WelleZa.Revit.SmartViews.Starts.SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false); ;
+                string path = WelleZa.Revit.SmartViews.Starts.SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
 
                 var installedLibraryLocation = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent.LibraryLocation);
                 installedLibraryLocation = Path.Combine(installedLibraryLocation, LibraryUtilities.GetLibraryName(UIApp.ActiveUIDocument.Document.DisplayUnitSystem));

@@ -60,7 +60,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
         /// </summary>
         IEnumerable<TaskAction> IMovableMenuViewMainVM.CreateTaskActions()
         {
-            yield return new TaskAction(AddsecondaryFrame,
+            yield return new TaskAction(AddSecondaryFrame,
                 Localization.GetString("AddSecondaryFrame"), "0", new CustomTooltip(
                 Localization.GetString("AddSecondaryFrame"), Localization.GetString("AddSecondaryFrameTooltip")),
                 "pack://application:,,,/WelleZa.Revit.CLT;component/Resources/Icons/OAK/4Finishing/1_Add_Secondary_Frame_16.png", "16");
@@ -89,7 +89,7 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
                 Localization.GetString("ResetParts"), Localization.GetString("ResetPartsTooltip")),
                 "pack://application:,,,/WelleZa.Revit.CLT;component/Resources/Icons/OAK/4Finishing/7_Reset_Parts_16.png", "16");
         }
-        private void AddsecondaryFrame(UIApplication uiApp)
+        private void AddSecondaryFrame(UIApplication uiApp)
         {
             // The last argument is false here and in every handler below: the view model only runs
             // one tool, opens no window and does not mark the Frame menu as open. Because a new view
