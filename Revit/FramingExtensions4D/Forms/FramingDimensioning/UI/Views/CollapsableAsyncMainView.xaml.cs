@@ -73,19 +73,18 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
         protected void OnWindowSizeChanged(object sender, SizeChangedEventArgs e)
         {
-            // These hold widths despite their names, since only the width is tracked.
-            var newHeight = e.NewSize.Width;
-            var oldHeight = e.PreviousSize.Width;
+            var newWidth = e.NewSize.Width;
+            var oldWidth = e.PreviousSize.Width;
 
             // This runs only once, on the first resize to a nonzero width, which records the
             // laid-out width as the expanded width.
-            if (_widthOnStart == 0 && newHeight != 0)
+            if (_widthOnStart == 0 && newWidth != 0)
             {
-                _widthOnStart = newHeight;
+                _widthOnStart = newWidth;
                 // From then on only the height follows the content, so that later width changes
                 // from collapsing are kept.
                 this.SizeToContent = SizeToContent.Height;
-                this.Width = newHeight;
+                this.Width = newWidth;
 
                 //Aqui o botão de collapse, tem q ser chamado depois q a interface carregar, pois tem montagem na UI...
                 if (_startCollapsed)
