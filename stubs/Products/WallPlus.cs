@@ -1,5 +1,5 @@
-// Stand-in for the Wall+ framing engine, another product that is not rebuilt here: its Core, driven by the 008
-// commands, and the Wall+ tools the CLT menus start, in the shared shape of WelleZa.StandIns.Tool.
+// Stand-in for the Wall+ framing engine, another product that is not rebuilt here: its Core, driven by the
+// commands in Revit/WallPlus/, and the Wall+ tools the CLT menus start, in the shared shape of WelleZa.StandIns.Tool.
 using System;
 using Autodesk.Revit.UI;
 using WelleZa.Licensing;
