@@ -22,16 +22,16 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// Starts as FloorFrame, but the parameterless constructor never changes it. Callers that
         /// need another host type must use the overload or one of the factories, which set it.
         /// </summary>
-        private FrameHostType _ft = FrameHostType.FloorFrame;
+        private FrameHostType _frameHostType = FrameHostType.FloorFrame;
         /// <summary>
         /// Selects the preview-name prefix in GetPreviewImage and is passed on to GetTabName. The
         /// factories set it; the parameterless constructor leaves it at the enum default.
         /// </summary>
-        private Config.ConfigurationType ct;
+        private Config.ConfigurationType _configurationType;
 
-        public FrameHostType Ft { get => _ft; set => _ft = value; }
+        public FrameHostType Ft { get => _frameHostType; set => _frameHostType = value; }
 
-        public Config.ConfigurationType Ct { get => ct; set => ct = value; }
+        public Config.ConfigurationType Ct { get => _configurationType; set => _configurationType = value; }
 
         /// <summary>
         /// Node initializers take (caption, tree icon pack URI, TAG, preview picture key). The
@@ -269,13 +269,13 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// host-specific copy runs first, then the steel overrides, then the per-host nogging
         /// icons. A later step always wins over an earlier one for the same property.
         /// </summary>
-        public TreeNodesInfoVM(FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
+        public TreeNodesInfoVM(FrameHostType frameHostType, StructuralMaterialType materialType = StructuralMaterialType.Wood) : this()
         {
-            this.Ft = ft;
+            this.Ft = frameHostType;
             // Roof and floor copy a freshly built factory result into this instance. WallFrame
             // keeps the defaults from the field initializers. Any other host type is treated like
             // a floor.
-            switch (ft)
+            switch (frameHostType)
             {
                 case FrameHostType.RoofFrame:
                     // GetRoofInfo builds a separate instance, and SetTo then moves its node
@@ -292,7 +292,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
 
             // Steel swaps the first nogging node to the bridging icon and preview. This runs after
             // the host copy so that it overrides what the factory set.
-            if (mt == StructuralMaterialType.Steel)
+            if (materialType == StructuralMaterialType.Steel)
             {
                 this._nogging.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 this._nogging.TAG = "Nogging";
@@ -312,9 +312,9 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
             // Example: RoofFrame gives "...\\Tree\\RoofFrame\\Noging.png". This also replaces the
             // steel Bridging icon set above, so steel keeps bridging icons only on walls. A new
             // FrameHostType member needs a matching image folder.
-            if (ft != FrameHostType.WallFrame)
+            if (frameHostType != FrameHostType.WallFrame)
             {
-                var _frameType = ft.ToString();
+                var _frameType = frameHostType.ToString();
                 this._nogging.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + _frameType + "\\Noging.png";
                 this._nogging2.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + _frameType + "\\ContinuousNoging.png" ;
             }
@@ -469,11 +469,11 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         }
 
         /// <summary>
-        /// Log layout. It always starts from the WallFrame tree whatever ft is passed, so the
+        /// Log layout. It always starts from the WallFrame tree whatever frameHostType is passed, so the
         /// Floor/Roof prefixes and per-host nogging folders never apply here. GetSidingInfo and,
         /// through it, the batten and vertical siding factories all build on this result.
         /// </summary>
-        public static TreeNodesInfoVM GetLogInfo(FrameHostType ft)
+        public static TreeNodesInfoVM GetLogInfo(FrameHostType frameHostType)
         {
             var ret = new TreeNodesInfoVM(FrameHostType.WallFrame);
             ret.Ct = Config.ConfigurationType.WoodLog;
@@ -536,12 +536,12 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// Nailer layout for a configuration type chosen by the caller. It also starts from the
-        /// WallFrame tree regardless of ft. Ct is set before the visibility checks that read it.
+        /// WallFrame tree regardless of frameHostType. Ct is set before the visibility checks that read it.
         /// </summary>
-        public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, Config.ConfigurationType cf)
+        public static TreeNodesInfoVM GetNailerInfo(FrameHostType frameHostType, Config.ConfigurationType configurationType)
         {
             var ret = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            ret.Ct = cf;
+            ret.Ct = configurationType;
             ret.CommonSettings.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Common_Settings.png";
             ret.CommonSettings.PreviewResourceImage =  "NailerWallFrame";
             ret.WallFraming.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Wall_Framing.png";
@@ -583,9 +583,9 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// GetSidingInfo computes visibility while Ct is still Siding, before Ct is switched to
         /// VerticalSiding here.
         /// </summary>
-        public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType ft)
+        public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType frameHostType)
         {
-            var ret = GetSidingInfo(ft);
+            var ret = GetSidingInfo(frameHostType);
             ret.Ct = Config.ConfigurationType.VerticalSiding;
             ret.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
             ret.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
@@ -612,9 +612,9 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// images, flooring captions and flooring visibility. For walls it keeps the log wall
         /// layout and adjusts the nogging previews.
         /// </summary>
-        public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
+        public static TreeNodesInfoVM GetSidingInfo(FrameHostType frameHostType)
         {
-            var ret = GetLogInfo(ft);
+            var ret = GetLogInfo(frameHostType);
             ret.Ct = Config.ConfigurationType.Siding;
             ret.CommonSettings.PreviewResourceImage = "SidingWallFrame";
             // The second argument is the fallback text for the lookup, "Horizontal Siding".
@@ -622,10 +622,10 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
             ret.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding","");
             
             // Any host other than WallFrame is treated as a floor, unless it is RoofFrame.
-            if (ft != FrameHostType.WallFrame)
+            if (frameHostType != FrameHostType.WallFrame)
             {
                 var floorName = "Floor";
-                if (ft == FrameHostType.RoofFrame)
+                if (frameHostType == FrameHostType.RoofFrame)
                 {
                     floorName = "Roof";
                 }
@@ -718,18 +718,18 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// Ridge, brace and horizontal nogging visibility all come from the same concrete-tool
-        /// rule. The ct argument is not consulted.
+        /// rule. The configurationType argument is not consulted.
         /// </summary>
-        private static bool IsRidgeVisible(Config.ConfigurationType ct)
+        private static bool IsRidgeVisible(Config.ConfigurationType configurationType)
         {
             return IsConcreteVisible(); 
         }
-        private static bool IsBraceVisible(Config.ConfigurationType ct)
+        private static bool IsBraceVisible(Config.ConfigurationType configurationType)
         {
             return IsConcreteVisible();
         }
 
-        private static bool IsHorizontalNoggingVisible(Config.ConfigurationType ct)
+        private static bool IsHorizontalNoggingVisible(Config.ConfigurationType configurationType)
         {
             return IsConcreteVisible();
         }
@@ -748,9 +748,9 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// baseline. All batten previews share "BattenOpeningFrame" except where the branches below
         /// override them.
         /// </summary>
-        public static TreeNodesInfoVM GetBattenInfo(FrameHostType ft)
+        public static TreeNodesInfoVM GetBattenInfo(FrameHostType frameHostType)
         {
-            var ret = GetSidingInfo(ft);
+            var ret = GetSidingInfo(frameHostType);
             ret.Ct = Config.ConfigurationType.Batting;
             ret.CommonSettings.PreviewResourceImage = "SidingWallFrame";
             // This caption is a literal and is replaced in both branches below.
@@ -767,10 +767,10 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
             ret.FConnection.PreviewResourceImage = "BattenOpeningFrame";
             ret.VConnection.PreviewResourceImage = "BattenOpeningFrame";
 
-            if (ft != FrameHostType.WallFrame)
+            if (frameHostType != FrameHostType.WallFrame)
             {
                 var floorName = "Floor";
-                if(ft == FrameHostType.RoofFrame)
+                if(frameHostType == FrameHostType.RoofFrame)
                 {
                     floorName = "Roof";
                 }
@@ -839,32 +839,32 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// objects with this instance, so later edits made through either one are seen by both. A
         /// null target is ignored.
         /// </summary>
-        public void SetTo(TreeNodesInfoVM TreeInfo)
+        public void SetTo(TreeNodesInfoVM treeInfo)
         {
-            if (TreeInfo != null)
+            if (treeInfo != null)
             {
-                TreeInfo.Ct = this.Ct;
-                TreeInfo.Ft = this.Ft;
-                TreeInfo.CommonSettings = this.CommonSettings;
-                TreeInfo.WallFraming = this.WallFraming;
-                TreeInfo.WindowFraming = this.WindowFraming;
-                TreeInfo.DoorFraming = this.DoorFraming;
-                TreeInfo.OpeningFraming = this.OpeningFraming;
-                TreeInfo.LConnection = this.LConnection;
-                TreeInfo.TConnection = this.TConnection;
-                TreeInfo.FConnection = this.FConnection;
-                TreeInfo.VConnection = this.VConnection;
-                TreeInfo.Ridge = this.Ridge;
-                TreeInfo.Nogging = this.Nogging;
-                TreeInfo.Nogging2 = this.Nogging2;
-                TreeInfo.VerticalNogging = this.VerticalNogging;
-                TreeInfo.Brace = this.Brace;
-                TreeInfo.CutOpenings = this.CutOpenings;
-                TreeInfo.HorAdditionalElements = this.HorAdditionalElements;
-                TreeInfo.VerAdditionalElements = this.VerAdditionalElements;
-                TreeInfo.VertHolesElements = this.VertHolesElements;
-                TreeInfo.DetailsOnHorElements = this.DetailsOnHorElements;
-                TreeInfo.DetailsOnStud = this.DetailsOnStud;
+                treeInfo.Ct = this.Ct;
+                treeInfo.Ft = this.Ft;
+                treeInfo.CommonSettings = this.CommonSettings;
+                treeInfo.WallFraming = this.WallFraming;
+                treeInfo.WindowFraming = this.WindowFraming;
+                treeInfo.DoorFraming = this.DoorFraming;
+                treeInfo.OpeningFraming = this.OpeningFraming;
+                treeInfo.LConnection = this.LConnection;
+                treeInfo.TConnection = this.TConnection;
+                treeInfo.FConnection = this.FConnection;
+                treeInfo.VConnection = this.VConnection;
+                treeInfo.Ridge = this.Ridge;
+                treeInfo.Nogging = this.Nogging;
+                treeInfo.Nogging2 = this.Nogging2;
+                treeInfo.VerticalNogging = this.VerticalNogging;
+                treeInfo.Brace = this.Brace;
+                treeInfo.CutOpenings = this.CutOpenings;
+                treeInfo.HorAdditionalElements = this.HorAdditionalElements;
+                treeInfo.VerAdditionalElements = this.VerAdditionalElements;
+                treeInfo.VertHolesElements = this.VertHolesElements;
+                treeInfo.DetailsOnHorElements = this.DetailsOnHorElements;
+                treeInfo.DetailsOnStud = this.DetailsOnStud;
             }
         }
 
@@ -873,7 +873,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// that is missing gives null and is skipped. With duplicate tags only the first match is
         /// updated. Each lookup has its own try block so one failing tab does not stop the rest.
         /// </summary>
-        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> TreeTabs)
+        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs)
         {
             try
             {
@@ -882,91 +882,91 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                 {
                     // The tab TAG strings here must match the TAGs used when the live tree is
                     // built, not the TAG values of the node objects in this class.
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
                 }
                 catch (Exception)
                 {
@@ -976,42 +976,42 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                     // Bridging tabs reuse the nogging node data: "Bridging" maps to Nogging and
                     // "Bridging2" to Nogging2. When both a Nogging and a Bridging tab exist, they
                     // get the same caption and icon.
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
                 }
                 catch (Exception)
                 {
@@ -1020,21 +1020,21 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                 {
                     // The live tab TAG is "VerHoleElements". The property it maps to is spelled
                     // VertHolesElements.
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
                 }
                 catch (Exception)
                 {
@@ -1202,7 +1202,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// entries get an index suffix. A failure on one tab is swallowed and the loop moves on to
         /// the next tab.
         /// </summary>
-        public void SetTabNames(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs, StructuralMaterialType mt)
+        public void SetTabNames(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs, StructuralMaterialType materialType)
         {
             try
             {
@@ -1230,7 +1230,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                                             // values renamed below.
                                             if(ruleParam.TAG != "CustomHeaderSill" && ruleParam.TAG != "JoinedOpeningBottomTrimmer" && ruleParam.TAG!="JoinedTrimmerCustomType")
                                             {                                              
-                                                var tabName = GetTabName(Ct, ruleParam.TAG, ruleParam.GroupName, ruleParam.StudsType, mt);
+                                                var tabName = GetTabName(Ct, ruleParam.TAG, ruleParam.GroupName, ruleParam.StudsType, materialType);
                                                 if (ruleParam is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
                                                 {
                                                     // The suffix comes from
@@ -1252,11 +1252,11 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                                             // Double-tab opening providers hold further rule
                                             // entries inside their parameter values. Those entries
                                             // are named with the same rules, one level deep only.
-                                            if (ruleParam is Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase dtp)
+                                            if (ruleParam is Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                             {
                                                 try
                                                 {
-                                                    foreach (var ruleParamEx in dtp.RuleParameters)
+                                                    foreach (var ruleParamEx in doubleTabProvider.RuleParameters)
                                                     {
                                                         if (ruleParamEx.ValueObject is ObservableCollectionEx<Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> ruleValues)
                                                         {
@@ -1264,7 +1264,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
                                                             {
                                                                 if (ruleValue != null && ruleValue.TAG != "CustomHeaderSill" && ruleValue.TAG != "CustomDisplayName")
                                                                 {
-                                                                    var tabName = GetTabName(Ct, ruleValue.TAG, ruleValue.GroupName, ruleValue.StudsType, mt);
+                                                                    var tabName = GetTabName(Ct, ruleValue.TAG, ruleValue.GroupName, ruleValue.StudsType, materialType);
                                                                     if (ruleValue is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
                                                                     {
                                                                         ruleValue.DisplayName = tabName + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
@@ -1311,13 +1311,13 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
         /// the stud type is INVALID, the lookup returns blank or whitespace, or it throws, the
         /// group name passed in is returned instead.
         /// </summary>
-        private string GetTabName(Config.ConfigurationType ct, string tabTag, string defaultValue, StudType st, StructuralMaterialType mt)
+        private string GetTabName(Config.ConfigurationType configurationType, string tabTag, string defaultValue, StudType st, StructuralMaterialType materialType)
         {
             try
             {
                 if (st != StudType.INVALID)
                 {
-                    var ret = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    var ret = StudTypeUtilities.GetEnumName(st, configurationType, materialType, tabTag);
                     if (!string.IsNullOrWhiteSpace(ret))
                     {
                         return ret;
