@@ -314,7 +314,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms
             // FrameHostType member needs a matching image folder.
             if (frameHostType != FrameHostType.WallFrame)
             {
-                var _frameType = frameHostType.ToString();
+                var frameType = frameHostType.ToString();
                 this._nogging.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + _frameType + "\\Noging.png";
                 this._nogging2.ResourceImage = "pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + _frameType + "\\ContinuousNoging.png" ;
             }

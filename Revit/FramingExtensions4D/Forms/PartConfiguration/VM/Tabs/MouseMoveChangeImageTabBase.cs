@@ -75,13 +75,13 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         /// </summary>
         private string GetBaseImagePath()
         {
-            var _baseForRepelacing = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images";
+            var baseForReplacing = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images";
 
             // Paths under NonSheathingParts have their own root folder, so the text to replace
             // must match that root.
             if (BaseImagePath.Contains("NonSheathingParts"))
             {
-                _baseForRepelacing = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
+                baseForReplacing = @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images";
 
                 // A host type other than the default selects the Floor folders, metal or wood
                 // depending on the steel flag.
@@ -89,11 +89,11 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
                     }
                     else
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood");
                     }
                 }
                 else
@@ -102,7 +102,7 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                     // framing falls through and keeps BaseImagePath as it is.
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesM");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesM");
                     }
                 }
             }
@@ -113,18 +113,18 @@ namespace WelleZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorMetal");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorMetal");
                     }
                     else
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorWood");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorWood");
                     }
                 }
                 else
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(_baseForRepelacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesM");
+                        return BaseImagePath.Replace(baseForReplacing, @"pack://application:,,,/WelleZa.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesM");
                     }
                 }
             }
