@@ -235,17 +235,17 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
         #region Connections Tags METHODS_______________________________________________________________
         private void InsertTags(UIApplication uiApp)
         {
-            var dc = uiApp.ActiveUIDocument;
+            var uiDoc = uiApp.ActiveUIDocument;
             // Sets global state that later tools also read, so the frame host type stays Basic
             // after this action finishes.
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.Basic;
-            var filter1 = new AvailableHostsFilter(SmartDetailsConfigurationType.FB);
+            var filter = new AvailableHostsFilter(SmartDetailsConfigurationType.FB);
             // The selection is narrowed to valid hosts before the detail tool starts, so the tool
             // works only on elements that pass the FB filter. When nothing passes, the selection
             // is set to an empty set.
-            var elements = uiApp.ActiveUIDocument.GetElementsFromSelection(filter1);
+            var elements = uiDoc.GetElementsFromSelection(filter);
             // Replaces the user's current selection instead of adding to it.
-            dc.Selection.SetElementIds(elements.Select(x => x.Id).ToArray());
+            uiDoc.Selection.SetElementIds(elements.Select(x => x.Id).ToArray());
             
             // The "CLT Tags" key selects the configuration used within the smart-connections
             // settings.
@@ -275,36 +275,31 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             // the command reads its settings from that path. The same applies to the other view
             // methods in this region.
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-            var cmd = new SmartViewsGenerate(false);
-            cmd.Start(uiApp);
+            new SmartViewsGenerate(false).Start(uiApp);
         }
         private void CreateViewsForMultipleElements(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
             // Passing true switches the generator to handle multiple selected elements.
             // CreateViews passes false for the single-element case.
-            var cmd = new SmartViewsGenerate(true);
-            cmd.Start(uiApp);
+            new SmartViewsGenerate(true).Start(uiApp);
         }
         private void UpdateViews(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-            var cmd = new SmartViewsUpdate(false);
-            cmd.Start(uiApp);
+            new SmartViewsUpdate(false).Start(uiApp);
         }
         private void DeleteViews(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-            var cmd = new cDeleteViews();
-            cmd.Start(uiApp);
+            new cDeleteViews().Start(uiApp);
         }
 
         private void PlaceOnSheet(UIApplication uiApp)
         {
             // This is the only view action that sets no settings path, so it runs with whichever
             // path an earlier action last set.
-            var cmd = new cPlaceSheet();
-            cmd.Start(uiApp);
+            new cPlaceSheet().Start(uiApp);
         }
         #endregion
 
@@ -316,17 +311,17 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartDimensionsToolSettingsPath();
             // The common tool folder is handed to initialisation separately from the tool's own
             // settings path.
-            var pastFolder = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
-            SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pastFolder);
+            var commonToolFolder = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
+            SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, commonToolFolder);
             // The sub-view model receives the method group for the settings-path getter, not a
             // string, so the path is evaluated each time it is needed.
-            var smart = new SmartDimensionsAsyncMainViewVM(SmartViewsGenerate.GetSmartDimensionsAppSettingsPathNoUnits)
+            var smartDimensions = new SmartDimensionsAsyncMainViewVM(SmartViewsGenerate.GetSmartDimensionsAppSettingsPathNoUnits)
             {
                 Title = Ac.Mui.Localization.GetString("SmartDimensions"),
             };
             // A new view model is created on every call. Unlike Smart Tags, this action has no
             // guard against opening the view a second time.
-            _openAsyncView.Start(uiApp, smart, false, 0d);
+            _openAsyncView.Start(uiApp, smartDimensions, false, 0d);
         }
         #endregion
 
@@ -339,8 +334,8 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             {
                 // The tags view model shares the sub-view host's executor, so its commands run
                 // through the same executor as the host.
-                var smart = new SmartTagsAsyncMainViewVM(uiApp, _openAsyncView.GetExecutor());
-                _openAsyncView.Start(uiApp, smart, false, 0d);
+                var smartTags = new SmartTagsAsyncMainViewVM(uiApp, _openAsyncView.GetExecutor());
+                _openAsyncView.Start(uiApp, smartTags, false, 0d);
             }
         }
         #endregion

@@ -584,9 +584,9 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
             // resetting its own static Disposed flag when it closes.
             if (SelectElementsVM.Disposed)
             {
-                var sectionViewModel = new SelectElementsVM(_framingSettingsPathsInjectorCLT);
+                var selectionViewModel = new SelectElementsVM(_framingSettingsPathsInjectorCLT);
                 // The false and 0 arguments are passed unchanged to the shared async view host.
-                _myOpenAsyncView.Start(uiApp, sectionViewModel, false, 0);
+                _myOpenAsyncView.Start(uiApp, selectionViewModel, false, 0);
             }
         }
 

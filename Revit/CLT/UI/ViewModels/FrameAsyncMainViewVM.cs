@@ -682,17 +682,17 @@ namespace WelleZa.Revit.CLT.UI.ViewModels
 
             // This entry takes its tooltip from the floating-menu resource keys, not from an
             // "AddModifyElementsTooltip" key.
-            var text = Localization.GetString("cShowAdditionalElementsFloatingMenu");
+            var header = Localization.GetString("cShowAdditionalElementsFloatingMenu");
 
-            var headerText = Localization.GetString("cShowAdditionalElementsFloatingMenuTooltip");
+            var text = Localization.GetString("cShowAdditionalElementsFloatingMenuTooltip");
 
             yield return new TaskAction(
                     AddModifyElements,
                     Localization.GetString("AddModifyElements"),
                     "2",
                     new CustomTooltip(
-                        text,
-                        headerText
+                        header,
+                        text
                     ),
                     @"pack://application:,,,/WelleZa.Revit.CLT;component/Resources/Icons/Frame/6_Add-Modify_Elements_1_16x16.png",
                     "16"
